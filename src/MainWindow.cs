@@ -1,0 +1,86 @@
+using System.Windows.Forms;
+using TalreVel.Common;
+
+namespace TalreVel
+{
+    public partial class MainWindow : Form
+    {
+        /// <summary>
+        /// Fills the PDF page settings from the CommonString constants for one ISO A size, where
+        /// values 0 to 6 select A0 through A6. The arguments are passed by ref, so the method
+        /// overwrites the caller's own variables instead of returning values.
+        /// </summary>
+        private void InitPageFormat(ref string pageSize, ref string pageMargin,
+            ref string topMarginStr, ref string bottomMarginStr,
+            ref string leftMarginStr, ref string rightMarginStr,
+            ref string orientation)
+        {
+            // A value outside 0 to 6 matches no branch, so every ref argument keeps whatever the
+            // caller put in it. Callers should set usable defaults before calling.
+            if (c94db656a3d23b98074d45e66fe59978d == 0)
+            {
+                pageSize = CommonString.c_ISOA0Size;
+                pageMargin = CommonString.c_ISOA0PageMargin;
+                topMarginStr = CommonString.c_ISOA0TopMargin;
+                bottomMarginStr = CommonString.c_ISOA0BottomMargin;
+                leftMarginStr = CommonString.c_ISOA0LeftMargin;
+                rightMarginStr = CommonString.c_ISOA0RightMargin;
+                orientation = CommonString.c_ISOA0Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 1)
+            {
+                pageSize = CommonString.c_ISOA1Size;
+                pageMargin = CommonString.c_ISOA1PageMargin;
+                topMarginStr = CommonString.c_ISOA1TopMargin;
+                bottomMarginStr = CommonString.c_ISOA1BottomMargin;
+                rightMarginStr = CommonString.c_ISOA1RightMargin;
+                orientation = CommonString.c_ISOA1Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 2)
+            {
+                pageSize = CommonString.c_ISOA2Size;
+                pageMargin = CommonString.c_ISOA2PageMargin;
+                topMarginStr = CommonString.c_ISOA2TopMargin;
+                bottomMarginStr = CommonString.c_ISOA2BottomMargin;
+                rightMarginStr = CommonString.c_ISOA2RightMargin;
+                orientation = CommonString.c_ISOA2Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 3)
+            {
+                pageSize = CommonString.c_ISOA3Size;
+                pageMargin = CommonString.c_ISOA3PageMargin;
+                topMarginStr = CommonString.c_ISOA3TopMargin;
+                bottomMarginStr = CommonString.c_ISOA3BottomMargin;
+                rightMarginStr = CommonString.c_ISOA3RightMargin;
+                orientation = CommonString.c_ISOA3Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 4)
+            {
+                pageSize = CommonString.c_ISOA4Size;
+                pageMargin = CommonString.c_ISOA4PageMargin;
+                topMarginStr = CommonString.c_ISOA4TopMargin;
+                bottomMarginStr = CommonString.c_ISOA4BottomMargin;
+                rightMarginStr = CommonString.c_ISOA4RightMargin;
+                orientation = CommonString.c_ISOA4Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 5)
+            {
+                pageSize = CommonString.c_ISOA5Size;
+                pageMargin = CommonString.c_ISOA5PageMargin;
+                topMarginStr = CommonString.c_ISOA5TopMargin;
+                bottomMarginStr = CommonString.c_ISOA5BottomMargin;
+                rightMarginStr = CommonString.c_ISOA5RightMargin;
+                orientation = CommonString.c_ISOA5Orientation;
+            }
+            else if (c94db656a3d23b98074d45e66fe59978d == 6)
+            {
+                pageSize = CommonString.c_ISOA6Size;
+                pageMargin = CommonString.c_ISOA6PageMargin;
+                topMarginStr = CommonString.c_ISOA6TopMargin;
+                bottomMarginStr = CommonString.c_ISOA6BottomMargin;
+                rightMarginStr = CommonString.c_ISOA6RightMargin;
+                orientation = CommonString.c_ISOA6Orientation;
+            }
+        }
+    }
+}
