@@ -8,7 +8,7 @@ namespace TalreVel
     /// <summary>
     /// Main window form of the recovery tool.
     /// </summary>
-    public class MainWindow : Form
+    public partial class MainWindow : Form
     {
         /// <summary>
         /// Cleans text in place through the ref parameter. Exactly one branch runs per call, chosen

@@ -6,6 +6,11 @@ namespace TalreVel
     public partial class MainWindow : Form
     {
         /// <summary>
+        /// The ISO A size that InitPageFormat fills: 0 to 6 for A0 to A6.
+        /// </summary>
+        private int c94db656a3d23b98074d45e66fe59978d;
+
+        /// <summary>
         /// Fills the PDF page settings from the CommonString constants for one ISO A size, where
         /// values 0 to 6 select A0 through A6. The arguments are passed by ref, so the method
         /// overwrites the caller's own variables instead of returning values.

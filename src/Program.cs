@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace TalreVel
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the program with its main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new MainWindow());
+        }
+    }
+}
