@@ -10,6 +10,36 @@ namespace TalreVel
         /// </summary>
         private int c94db656a3d23b98074d45e66fe59978d;
 
+        public MainWindow()
+        {
+            InitializeComponent();
+            pageSizeComboBox.SelectedIndex = 4;
+        }
+
+        /// <summary>
+        /// Fills and shows the page settings for the chosen size, starting from A4's.
+        /// </summary>
+        private void pageSizeComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            string pageSize = CommonString.c_ISOA4Size;
+            string pageMargin = CommonString.c_ISOA4PageMargin;
+            string topMarginStr = CommonString.c_ISOA4TopMargin;
+            string bottomMarginStr = CommonString.c_ISOA4BottomMargin;
+            string leftMarginStr = CommonString.c_ISOA4LeftMargin;
+            string rightMarginStr = CommonString.c_ISOA4RightMargin;
+            string orientation = CommonString.c_ISOA4Orientation;
+            c94db656a3d23b98074d45e66fe59978d = pageSizeComboBox.SelectedIndex;
+            InitPageFormat(ref pageSize, ref pageMargin, ref topMarginStr, ref bottomMarginStr,
+                ref leftMarginStr, ref rightMarginStr, ref orientation);
+            string[] names = { "Size", "Page margin", "Top margin", "Bottom margin", "Left margin", "Right margin", "Orientation" };
+            string[] values = { pageSize, pageMargin, topMarginStr, bottomMarginStr, leftMarginStr, rightMarginStr, orientation };
+            pageSettingsListView.Items.Clear();
+            for (int i = 0; i < names.Length; i++)
+            {
+                pageSettingsListView.Items.Add(names[i]).SubItems.Add(values[i]);
+            }
+        }
+
         /// <summary>
         /// Fills the PDF page settings from the CommonString constants for one ISO A size, where
         /// values 0 to 6 select A0 through A6. The arguments are passed by ref, so the method
@@ -38,6 +68,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA1PageMargin;
                 topMarginStr = CommonString.c_ISOA1TopMargin;
                 bottomMarginStr = CommonString.c_ISOA1BottomMargin;
+                leftMarginStr = CommonString.c_ISOA1LeftMargin;
                 rightMarginStr = CommonString.c_ISOA1RightMargin;
                 orientation = CommonString.c_ISOA1Orientation;
             }
@@ -47,6 +78,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA2PageMargin;
                 topMarginStr = CommonString.c_ISOA2TopMargin;
                 bottomMarginStr = CommonString.c_ISOA2BottomMargin;
+                leftMarginStr = CommonString.c_ISOA2LeftMargin;
                 rightMarginStr = CommonString.c_ISOA2RightMargin;
                 orientation = CommonString.c_ISOA2Orientation;
             }
@@ -56,6 +88,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA3PageMargin;
                 topMarginStr = CommonString.c_ISOA3TopMargin;
                 bottomMarginStr = CommonString.c_ISOA3BottomMargin;
+                leftMarginStr = CommonString.c_ISOA3LeftMargin;
                 rightMarginStr = CommonString.c_ISOA3RightMargin;
                 orientation = CommonString.c_ISOA3Orientation;
             }
@@ -65,6 +98,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA4PageMargin;
                 topMarginStr = CommonString.c_ISOA4TopMargin;
                 bottomMarginStr = CommonString.c_ISOA4BottomMargin;
+                leftMarginStr = CommonString.c_ISOA4LeftMargin;
                 rightMarginStr = CommonString.c_ISOA4RightMargin;
                 orientation = CommonString.c_ISOA4Orientation;
             }
@@ -74,6 +108,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA5PageMargin;
                 topMarginStr = CommonString.c_ISOA5TopMargin;
                 bottomMarginStr = CommonString.c_ISOA5BottomMargin;
+                leftMarginStr = CommonString.c_ISOA5LeftMargin;
                 rightMarginStr = CommonString.c_ISOA5RightMargin;
                 orientation = CommonString.c_ISOA5Orientation;
             }
@@ -83,6 +118,7 @@ namespace TalreVel
                 pageMargin = CommonString.c_ISOA6PageMargin;
                 topMarginStr = CommonString.c_ISOA6TopMargin;
                 bottomMarginStr = CommonString.c_ISOA6BottomMargin;
+                leftMarginStr = CommonString.c_ISOA6LeftMargin;
                 rightMarginStr = CommonString.c_ISOA6RightMargin;
                 orientation = CommonString.c_ISOA6Orientation;
             }
