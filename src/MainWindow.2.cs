@@ -11,6 +11,16 @@ namespace TalreVel
     public partial class MainWindow : Form
     {
         /// <summary>
+        /// Passes the entered text through DecodeText and shows what comes back.
+        /// </summary>
+        private void decodeButton_Click(object sender, EventArgs e)
+        {
+            string text = inputTextBox.Text;
+            DecodeText(ref text);
+            resultTextBox.Text = text;
+        }
+
+        /// <summary>
         /// Cleans text in place through the ref parameter. Exactly one branch runs per call, chosen
         /// by which entries occur, and nothing loops, so an entry produced by a replacement never
         /// starts another pass. Any exception is swallowed. The Base64 branch assigns text only
@@ -176,9 +186,7 @@ namespace TalreVel
                     }
                     else
                     {
-                        // A match at index 0 counts as not found here, unlike the other checks, so
-                        // text that begins with entry 33186 gets none of the replacements below.
-                        notFound = text.IndexOf(StringTable.Get(33186), startIndex) <= 0;
+                        notFound = text.IndexOf(StringTable.Get(33186), startIndex) < 0;
                         if (!notFound)
                         {
                             // Same sequential rule as the other branch: each step sees the output

@@ -7,6 +7,9 @@ namespace TalreVel
     {
         private ComboBox pageSizeComboBox;
         private ListView pageSettingsListView;
+        private TextBox inputTextBox;
+        private Button decodeButton;
+        private TextBox resultTextBox;
 
         /// <summary>
         /// Makes the window's controls.
@@ -15,6 +18,9 @@ namespace TalreVel
         {
             this.pageSizeComboBox = new ComboBox();
             this.pageSettingsListView = new ListView();
+            this.inputTextBox = new TextBox();
+            this.decodeButton = new Button();
+            this.resultTextBox = new TextBox();
             this.SuspendLayout();
             //
             // pageSizeComboBox
@@ -35,11 +41,39 @@ namespace TalreVel
             this.pageSettingsListView.Location = new Point(12, 40);
             this.pageSettingsListView.Size = new Size(290, 180);
             //
+            // inputTextBox
+            //
+            this.inputTextBox.Name = "inputTextBox";
+            this.inputTextBox.Multiline = true;
+            this.inputTextBox.ScrollBars = ScrollBars.Vertical;
+            this.inputTextBox.Location = new Point(314, 12);
+            this.inputTextBox.Size = new Size(290, 80);
+            //
+            // decodeButton
+            //
+            this.decodeButton.Name = "decodeButton";
+            this.decodeButton.Text = "Decode";
+            this.decodeButton.Location = new Point(314, 100);
+            this.decodeButton.Size = new Size(75, 23);
+            this.decodeButton.Click += new System.EventHandler(this.decodeButton_Click);
+            //
+            // resultTextBox
+            //
+            this.resultTextBox.Name = "resultTextBox";
+            this.resultTextBox.Multiline = true;
+            this.resultTextBox.ScrollBars = ScrollBars.Vertical;
+            this.resultTextBox.ReadOnly = true;
+            this.resultTextBox.Location = new Point(314, 132);
+            this.resultTextBox.Size = new Size(290, 88);
+            //
             // MainWindow
             //
-            this.ClientSize = new Size(314, 232);
+            this.ClientSize = new Size(616, 232);
             this.Controls.Add(this.pageSizeComboBox);
             this.Controls.Add(this.pageSettingsListView);
+            this.Controls.Add(this.inputTextBox);
+            this.Controls.Add(this.decodeButton);
+            this.Controls.Add(this.resultTextBox);
             this.Name = "MainWindow";
             this.Text = "TalreVel";
             this.ResumeLayout(false);
