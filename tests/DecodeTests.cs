@@ -3,6 +3,9 @@ using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
+// Windows Forms under Mono is not safe to use from two threads at once: the windows are made one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TalreVel.Tests
 {
     public class DecodeTests
