@@ -8,7 +8,7 @@ namespace TalreVel
         /// <summary>
         /// The ISO A size that InitPageFormat fills: 0 to 6 for A0 to A6.
         /// </summary>
-        private int c94db656a3d23b98074d45e66fe59978d;
+        private int pageSizeIndex;
 
         public MainWindow()
         {
@@ -28,7 +28,7 @@ namespace TalreVel
             string leftMarginStr = CommonString.c_ISOA4LeftMargin;
             string rightMarginStr = CommonString.c_ISOA4RightMargin;
             string orientation = CommonString.c_ISOA4Orientation;
-            c94db656a3d23b98074d45e66fe59978d = pageSizeComboBox.SelectedIndex;
+            pageSizeIndex = pageSizeComboBox.SelectedIndex;
             InitPageFormat(ref pageSize, ref pageMargin, ref topMarginStr, ref bottomMarginStr,
                 ref leftMarginStr, ref rightMarginStr, ref orientation);
             string[] names = { "Size", "Page margin", "Top margin", "Bottom margin", "Left margin", "Right margin", "Orientation" };
@@ -52,7 +52,7 @@ namespace TalreVel
         {
             // A value outside 0 to 6 matches no branch, so every ref argument keeps whatever the
             // caller put in it. Callers should set usable defaults before calling.
-            if (c94db656a3d23b98074d45e66fe59978d == 0)
+            if (pageSizeIndex == 0)
             {
                 pageSize = CommonString.c_ISOA0Size;
                 pageMargin = CommonString.c_ISOA0PageMargin;
@@ -62,7 +62,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA0RightMargin;
                 orientation = CommonString.c_ISOA0Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 1)
+            else if (pageSizeIndex == 1)
             {
                 pageSize = CommonString.c_ISOA1Size;
                 pageMargin = CommonString.c_ISOA1PageMargin;
@@ -72,7 +72,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA1RightMargin;
                 orientation = CommonString.c_ISOA1Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 2)
+            else if (pageSizeIndex == 2)
             {
                 pageSize = CommonString.c_ISOA2Size;
                 pageMargin = CommonString.c_ISOA2PageMargin;
@@ -82,7 +82,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA2RightMargin;
                 orientation = CommonString.c_ISOA2Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 3)
+            else if (pageSizeIndex == 3)
             {
                 pageSize = CommonString.c_ISOA3Size;
                 pageMargin = CommonString.c_ISOA3PageMargin;
@@ -92,7 +92,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA3RightMargin;
                 orientation = CommonString.c_ISOA3Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 4)
+            else if (pageSizeIndex == 4)
             {
                 pageSize = CommonString.c_ISOA4Size;
                 pageMargin = CommonString.c_ISOA4PageMargin;
@@ -102,7 +102,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA4RightMargin;
                 orientation = CommonString.c_ISOA4Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 5)
+            else if (pageSizeIndex == 5)
             {
                 pageSize = CommonString.c_ISOA5Size;
                 pageMargin = CommonString.c_ISOA5PageMargin;
@@ -112,7 +112,7 @@ namespace TalreVel
                 rightMarginStr = CommonString.c_ISOA5RightMargin;
                 orientation = CommonString.c_ISOA5Orientation;
             }
-            else if (c94db656a3d23b98074d45e66fe59978d == 6)
+            else if (pageSizeIndex == 6)
             {
                 pageSize = CommonString.c_ISOA6Size;
                 pageMargin = CommonString.c_ISOA6PageMargin;
