@@ -32,41 +32,38 @@ namespace TalreVel
         {
             try
             {
-                int startIndex = 0;
                 // IndexOf with a string argument compares using the current culture, while Replace
                 // matches ordinally and case-sensitively. A check and the matching Replace can
-                // therefore disagree on some inputs. startIndex stays 0, so every check searches
-                // the whole text.
-                bool notFound = text.IndexOf(StringTable.Get(37733), startIndex) < 0;
-                string sNewStr;
-                byte[] toEncodeAsBytes;
+                // therefore disagree on some inputs.
+                bool notFound = text.IndexOf(StringTable.Get(37733)) < 0;
+                string base64Text;
+                byte[] decodedBytes;
                 if (!notFound)
                 {
-                    sNewStr = text;
                     // Removes every occurrence of the marker, not only the first, before the
                     // length is trimmed.
-                    sNewStr = sNewStr.Replace(StringTable.Get(37733), "");
+                    base64Text = text.Replace(StringTable.Get(37733), "");
                     // Drops the last two characters after every marker has been removed. Example:
                     // 14 characters left become 12 passed to the decoder. With fewer than two
                     // characters left, Substring throws and text is left as it came in.
-                    sNewStr = sNewStr.Substring(0, sNewStr.Length - 2);
+                    base64Text = base64Text.Substring(0, base64Text.Length - 2);
                     // Throws FormatException when the remaining length is not a valid Base64
                     // length or a character lies outside the Base64 alphabet. The catch then
                     // leaves text as it was.
-                    toEncodeAsBytes = Convert.FromBase64String(sNewStr);
+                    decodedBytes = Convert.FromBase64String(base64Text);
                     // Encoding.UTF8 substitutes U+FFFD for invalid byte sequences instead of
                     // throwing, so bytes that are not valid UTF-8 still give a result.
-                    text = Encoding.UTF8.GetString(toEncodeAsBytes);
+                    text = Encoding.UTF8.GetString(decodedBytes);
                 }
                 else
                 {
-                    notFound = text.IndexOf(StringTable.Get(37754), startIndex) < 0;
+                    notFound = text.IndexOf(StringTable.Get(37754)) < 0;
                     if (!notFound)
                     {
                         // Both entry 37754 and entry 37775 must occur for the replacements to run.
                         // With only 37754 present nothing changes, and the 33186 branch is not
                         // tried.
-                        notFound = text.IndexOf(StringTable.Get(37775), startIndex) < 0;
+                        notFound = text.IndexOf(StringTable.Get(37775)) < 0;
                         if (!notFound)
                         {
                             // Removed before the other replacements run, so their search strings
@@ -186,7 +183,7 @@ namespace TalreVel
                     }
                     else
                     {
-                        notFound = text.IndexOf(StringTable.Get(33186), startIndex) < 0;
+                        notFound = text.IndexOf(StringTable.Get(33186)) < 0;
                         if (!notFound)
                         {
                             // Same sequential rule as the other branch: each step sees the output
